@@ -64,7 +64,11 @@ namespace ServerBrowser {
                 return;
             }
 
-            TableServers.Rows.Add(new object[] {a0, a1, a2, a3, a4, a5, a6, a7, a8});
+            // The row holds its values before it is added: adding it may select it, and the selection
+            // handler reads them.
+            DataGridViewRow row = new DataGridViewRow();
+            row.CreateCells(TableServers, new object[] {a0, a1, a2, a3, a4, a5, a6, a7, a8});
+            TableServers.Rows.Add(row);
         }
 
 
