@@ -18,8 +18,8 @@ namespace ServerBrowser.Tests {
             string data = Path.GetTempFileName();
             File.WriteAllLines(data, new[] {
                 Dust + "|cstrike|Dust|de_dust2||20|0|0|0|Alice:12:754.5,Bob:3:61",
-                Office + "|cstrike|Office|cs_office|Counter-Strike 1.6|16|2|1|1|Carol:25:3600",
                 Silent + "|cstrike",
+                Office + "|cstrike|Office|cs_office|Counter-Strike 1.6|16|2|1|1|Carol:25:3600",
                 Other + "|dod|Other|dod_anzio|Day of Defeat|32|0|0|1|Dan:1:10"
             });
             process = Process.Start(new ProcessStartInfo("mono", "ServerStandIn.exe " + Master + " " + data) {
