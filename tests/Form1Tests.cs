@@ -80,35 +80,29 @@ namespace ServerBrowser.Tests {
             Find<Button>("button1").PerformClick();
         }
 
-        private static void Pump(Func<bool> done, int milliseconds) {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < milliseconds) {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         private DataGridViewRow Row(int port) {
             return Servers.Rows.Cast<DataGridViewRow>().Single(row => (string)row.Cells[4].Value == "127.0.0.1:" + port);
         }
 
+        /// <summary>Presses Старт for the stand-in and pumps messages past the 3 s that the silent server is given.</summary>
         private DataGridViewRow[] List() {
             Start("127.0.0.1:" + servers.Master);
-            Pump(() => false, 4000); // past the 3 s that the silent server is given
+            for (Stopwatch watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < 4000; Thread.Sleep(10)) {
+                Application.DoEvents();
+            }
             return new[] { Row(servers.Dust), Row(servers.Office) };
         }
 
         [Fact]
         public void StartListsTheAnsweringCstrikeServers() {
-            Start("127.0.0.1:" + servers.Master);
-            Pump(() => false, 4000); // past the 3 s that the silent server is given
+            DataGridViewRow[] rows = List();
 
             Assert.Equal(2, Servers.RowCount);
             Assert.Equal(new object[] { false, "0", false, "Dust", "127.0.0.1:" + servers.Dust, "Counter-Strike", "2 / 20", "de_dust2" },
-                         Row(servers.Dust).Cells.Cast<DataGridViewCell>().Take(8).Select(cell => cell.Value));
+                         rows[0].Cells.Cast<DataGridViewCell>().Take(8).Select(cell => cell.Value));
             Assert.Equal(new object[] { true, "2", true, "Office", "127.0.0.1:" + servers.Office, "Counter-Strike 1.6", "1 / 16", "cs_office" },
-                         Row(servers.Office).Cells.Cast<DataGridViewCell>().Take(8).Select(cell => cell.Value));
-            Assert.InRange(int.Parse((string)Row(servers.Dust).Cells[8].Value), 0, 2999);
+                         rows[1].Cells.Cast<DataGridViewCell>().Take(8).Select(cell => cell.Value));
+            Assert.InRange(int.Parse((string)rows[0].Cells[8].Value), 0, 2999);
             Assert.Equal("Опрошено 2 серверов", Status);
             Assert.Equal("Серверы (2)", Servers.Columns[3].HeaderText);
         }

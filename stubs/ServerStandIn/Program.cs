@@ -60,20 +60,18 @@ namespace ServerStandIn {
                     folder = filter[i + 1];
                 }
             }
-            List<string> list = servers.Where(server => folder == null || server[1] == folder)
-                .Select(server => "127.0.0.1:" + server[0])
-                .Concat(new[] { "0.0.0.0:0" })
+            List<IPEndPoint> list = servers.Where(server => folder == null || server[1] == folder)
+                .Select(server => new IPEndPoint(IPAddress.Loopback, int.Parse(server[0])))
+                .Concat(new[] { new IPEndPoint(IPAddress.Any, 0) })
                 .ToList();
-            int start = text[0] == "0.0.0.0:0" ? 0 : list.IndexOf(text[0]) + 1;
+            int start = text[0] == "0.0.0.0:0" ? 0 : list.FindIndex(address => address.ToString() == text[0]) + 1;
 
             MemoryStream reply = new MemoryStream();
             reply.Write(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0x66, 0x0A }, 0, 6);
-            foreach (string address in list.Skip(start).Take(PageSize)) {
-                string[] parts = address.Split(':');
-                ushort port = ushort.Parse(parts[1]);
-                reply.Write(IPAddress.Parse(parts[0]).GetAddressBytes(), 0, 4);
-                reply.WriteByte((byte)(port >> 8));
-                reply.WriteByte((byte)port);
+            foreach (IPEndPoint address in list.Skip(start).Take(PageSize)) {
+                reply.Write(address.Address.GetAddressBytes(), 0, 4);
+                reply.WriteByte((byte)(address.Port >> 8));
+                reply.WriteByte((byte)address.Port);
             }
             return reply.ToArray();
         }
