@@ -151,6 +151,8 @@ namespace ServerBrowser {
                 );
 
                 masterServer.GetAddresses(QueryMaster.Region.Rest_of_the_world, new MasterIpCallback(recvServerList), new IpFilter { GameDirectory = "cstrike"});
+            } catch (Exception ex) when (ex is IndexOutOfRangeException || ex is FormatException) {
+                infoText.Text = "Заполните форму в формате IP: PORT";
             } catch {  
                 infoText.Text = "Время ожидания ответа от " + textBox1.Text + " истекло";
             }
@@ -161,6 +163,10 @@ namespace ServerBrowser {
         }
 
         private void копироватьToolStripMenuItem_Click(object sender, EventArgs e) {
+            if (TableServers.CurrentRow == null) {
+                return;
+            }
+
             Clipboard.SetText(TableServers.CurrentRow.Cells[4].Value.ToString());
         }
 
@@ -201,20 +207,35 @@ namespace ServerBrowser {
 
             string str = TableServers.CurrentRow.Cells[4].Value.ToString();
 
-            // The player list is fetched on the UI thread every time the selected row changes.
-            var Players = ServerQuery.GetServerInstance(QueryMaster.EngineType.Source, str.Split(':')[0], Convert.ToUInt16(str.Split(':')[1]), false, 3000, 3000).GetPlayers();
-
             TablePlayers.Rows.Clear();
 
-            int i = 0;
-            foreach (Player player in Players) {
-                TablePlayers.Rows.Add(new object[] {
-                    i++,
-                    player.Name,
-                    player.Score,
-                    player.Time.ToString().Split('.')[0]
-                });
-            }
+            // The player list is fetched on a thread-pool thread every time the selected row changes, so a
+            // slow server doesn't block the window. It replaces the table only if that server's row is still
+            // selected; if the server doesn't answer, or the window is closed first, the table stays empty.
+            ThreadPool.QueueUserWorkItem(delegate {
+                try {
+                    var Players = ServerQuery.GetServerInstance(QueryMaster.EngineType.Source, str.Split(':')[0], Convert.ToUInt16(str.Split(':')[1]), false, 3000, 3000).GetPlayers();
+
+                    TablePlayers.Invoke(new Action(() => {
+                        if (Players == null || label_address_data.Text != str) {
+                            return;
+                        }
+
+                        TablePlayers.Rows.Clear();
+
+                        int i = 0;
+                        foreach (Player player in Players) {
+                            TablePlayers.Rows.Add(new object[] {
+                                i++,
+                                player.Name,
+                                player.Score,
+                                player.Time.ToString().Split('.')[0]
+                            });
+                        }
+                    }));
+                } catch (Exception ex) {
+                }
+            });
         }
     }
 }

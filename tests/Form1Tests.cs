@@ -84,18 +84,22 @@ namespace ServerBrowser.Tests {
             return Servers.Rows.Cast<DataGridViewRow>().Single(row => (string)row.Cells[4].Value == "127.0.0.1:" + port);
         }
 
-        /// <summary>Presses Старт for the stand-in and pumps messages past the 3 s that the silent server is given.</summary>
-        private DataGridViewRow[] List() {
-            Start("127.0.0.1:" + servers.Master);
-            for (Stopwatch watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < 4000; Thread.Sleep(10)) {
+        private static void Pump(int milliseconds) {
+            for (Stopwatch watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < milliseconds; Thread.Sleep(10)) {
                 Application.DoEvents();
             }
-            return new[] { Row(servers.Dust), Row(servers.Office) };
+        }
+
+        /// <summary>Presses Старт for the stand-in and pumps messages past the 3 s that the silent server is given.</summary>
+        private DataGridViewRow[] List(StandIn standIn) {
+            Start("127.0.0.1:" + standIn.Master);
+            Pump(4000);
+            return new[] { Row(standIn.Dust), Row(standIn.Office) };
         }
 
         [Fact]
         public void StartListsTheAnsweringCstrikeServers() {
-            DataGridViewRow[] rows = List();
+            DataGridViewRow[] rows = List(servers);
 
             Assert.Equal(2, Servers.RowCount);
             Assert.Equal(new object[] { false, "0", false, "Dust", "127.0.0.1:" + servers.Dust, "Counter-Strike", "2 / 20", "de_dust2" },
@@ -112,8 +116,9 @@ namespace ServerBrowser.Tests {
             string[] labels = { "address", "game", "map", "anicheat", "bots", "password", "players" };
             DataGridView players = Find<DataGridView>("TablePlayers");
 
-            foreach (DataGridViewRow row in List()) {
+            foreach (DataGridViewRow row in List(servers)) {
                 Servers.CurrentCell = row.Cells[3];
+                Pump(500);
                 bool dust = (string)row.Cells[3].Value == "Dust";
 
                 Assert.Equal(dust ? "Dust" : "Office", Find<GroupBox>("groupBox1").Text);
@@ -128,11 +133,23 @@ namespace ServerBrowser.Tests {
                     players.Rows.Cast<DataGridViewRow>().Select(player =>
                         string.Join(" ", player.Cells.Cast<DataGridViewCell>().Select(cell => cell.Value))));
             }
+
+            // A server that no longer answers: its row's details show at once, and no players.
+            DataGridViewRow other;
+            using (StandIn gone = new StandIn()) {
+                other = List(gone).Single(row => row.Index != Servers.CurrentRow.Index);
+            }
+            Stopwatch selecting = Stopwatch.StartNew();
+            Servers.CurrentCell = other.Cells[3];
+            Assert.InRange(selecting.ElapsedMilliseconds, 0, 1000);
+            Assert.Equal(other.Cells[3].Value, Find<GroupBox>("groupBox1").Text);
+            Pump(3500);
+            Assert.Empty(players.Rows);
         }
 
         [Fact]
         public void CopyIpPutsTheSelectedAddressOnTheClipboard() {
-            Servers.CurrentCell = List()[1].Cells[3];
+            Servers.CurrentCell = List(servers)[1].Cells[3];
             Servers.ContextMenuStrip.Items["копироватьToolStripMenuItem"].PerformClick();
 
             Assert.Equal("127.0.0.1:" + servers.Office, Clipboard.GetText());
@@ -144,7 +161,7 @@ namespace ServerBrowser.Tests {
             Assert.Equal("Заполните форму в формате IP: PORT", Status);
 
             Start("127.0.0.1");
-            Assert.Equal("Время ожидания ответа от 127.0.0.1 истекло", Status);
+            Assert.Equal("Заполните форму в формате IP: PORT", Status);
 
             Start("127.0.0.1:" + servers.Silent);
             Assert.Equal("Время ожидания ответа от 127.0.0.1:" + servers.Silent + " истекло", Status);
