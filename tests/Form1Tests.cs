@@ -84,16 +84,22 @@ namespace ServerBrowser.Tests {
             return Servers.Rows.Cast<DataGridViewRow>().Single(row => (string)row.Cells[4].Value == "127.0.0.1:" + port);
         }
 
-        private static void Pump(int milliseconds) {
-            for (Stopwatch watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < milliseconds; Thread.Sleep(10)) {
+        /// <summary>Pumps messages for the given time, and on until the table lists at least listed rows (10 s at most).</summary>
+        private void Pump(int milliseconds, int listed = 0) {
+            for (Stopwatch watch = Stopwatch.StartNew();
+                 watch.ElapsedMilliseconds < milliseconds || Servers.RowCount < listed && watch.ElapsedMilliseconds < 10000;
+                 Thread.Sleep(10)) {
                 Application.DoEvents();
             }
         }
 
-        /// <summary>Presses Старт for the stand-in and pumps messages past the 3 s that the silent server is given.</summary>
+        /// <summary>
+        /// Presses Старт for the stand-in and pumps messages past the 3 s that the silent server is given, and on
+        /// until both answering servers are listed.
+        /// </summary>
         private DataGridViewRow[] List(StandIn standIn) {
             Start("127.0.0.1:" + standIn.Master);
-            Pump(4000);
+            Pump(4000, 2);
             return new[] { Row(standIn.Dust), Row(standIn.Office) };
         }
 
