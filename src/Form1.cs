@@ -46,28 +46,27 @@ namespace ServerBrowser {
             }
         }
 
-        private void ToGreed(bool a0,
-                             string a1,
-                             bool a2,
-                             string a3,
-                             string a4,
-                             string a5,
-                             string a6,
-                             string a7,
-                             string a8) {
+        private void ToGrid(bool password,
+                            string bots,
+                            bool anticheat,
+                            string name,
+                            string address,
+                            string game,
+                            string players,
+                            string map,
+                            string ping) {
             // Runs on thread-pool threads, so the row add is marshalled to the UI thread. Argument
-            // order must match the column order: password, bots, anti-cheat, name, address, game,
-            // players, map, ping.
+            // order must match the column order.
             if (InvokeRequired) {
-                Invoke(new Action<bool, string, bool, string, string, string, string, string, string>(ToGreed),
-                       new object[] {a0, a1, a2, a3, a4, a5, a6, a7, a8});
+                Invoke(new Action<bool, string, bool, string, string, string, string, string, string>(ToGrid),
+                       new object[] {password, bots, anticheat, name, address, game, players, map, ping});
                 return;
             }
 
             // The row holds its values before it is added: adding it may select it, and the selection
             // handler reads them.
             DataGridViewRow row = new DataGridViewRow();
-            row.CreateCells(TableServers, new object[] {a0, a1, a2, a3, a4, a5, a6, a7, a8});
+            row.CreateCells(TableServers, new object[] {password, bots, anticheat, name, address, game, players, map, ping});
             TableServers.Rows.Add(row);
         }
 
@@ -111,7 +110,7 @@ namespace ServerBrowser {
                     GameTitle = info.Description.ToString();
                 }
 
-                ToGreed(info.IsPrivate, 
+                ToGrid(info.IsPrivate, 
                         info.Bots.ToString(), 
                         info.IsSecure,
                         info.Name,
@@ -175,7 +174,7 @@ namespace ServerBrowser {
                 return;
             }
 
-            // Cell indexes follow the column order that ToGreed fills.
+            // Cell indexes follow the column order that ToGrid fills.
             groupBox1.Text = TableServers.CurrentRow.Cells[3].Value.ToString();
             label_address_data.Text = TableServers.CurrentRow.Cells[4].Value.ToString();
 
