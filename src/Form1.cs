@@ -204,7 +204,7 @@ namespace ServerBrowser {
             label_ping_data.Text = TableServers.CurrentRow.Cells[8].Value.ToString();
             label_players_data.Text = TableServers.CurrentRow.Cells[6].Value.ToString();
 
-            string str = TableServers.CurrentRow.Cells[4].Value.ToString();
+            string serverAddress = TableServers.CurrentRow.Cells[4].Value.ToString();
 
             TablePlayers.Rows.Clear();
 
@@ -213,10 +213,10 @@ namespace ServerBrowser {
             // selected; if the server doesn't answer, or the window is closed first, the table stays empty.
             ThreadPool.QueueUserWorkItem(delegate {
                 try {
-                    var Players = ServerQuery.GetServerInstance(QueryMaster.EngineType.Source, str.Split(':')[0], Convert.ToUInt16(str.Split(':')[1]), false, 3000, 3000).GetPlayers();
+                    var Players = ServerQuery.GetServerInstance(QueryMaster.EngineType.Source, serverAddress.Split(':')[0], Convert.ToUInt16(serverAddress.Split(':')[1]), false, 3000, 3000).GetPlayers();
 
                     TablePlayers.Invoke(new Action(() => {
-                        if (Players == null || label_address_data.Text != str) {
+                        if (Players == null || label_address_data.Text != serverAddress) {
                             return;
                         }
 
