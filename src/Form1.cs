@@ -107,7 +107,7 @@ namespace ServerBrowser {
                 if (info.Description == "") {
                     GameTitle = "Counter-Strike";
                 } else  {
-                    GameTitle = info.Description.ToString();
+                    GameTitle = info.Description;
                 }
 
                 ToGrid(info.IsPrivate, 
