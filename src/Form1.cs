@@ -111,14 +111,14 @@ namespace ServerBrowser {
                 }
 
                 ToGrid(info.IsPrivate, 
-                        info.Bots.ToString(), 
-                        info.IsSecure,
-                        info.Name,
-                        IP.Address + ":" + IP.Port,
-                        GameTitle,
-                        info.Players.ToString() + " / " + info.MaxPlayers.ToString(),
-                        info.Map,
-                        info.Ping.ToString());
+                       info.Bots.ToString(), 
+                       info.IsSecure,
+                       info.Name,
+                       IP.Address + ":" + IP.Port,
+                       GameTitle,
+                       info.Players.ToString() + " / " + info.MaxPlayers.ToString(),
+                       info.Map,
+                       info.Ping.ToString());
             } catch {
             }
 
